@@ -94,10 +94,8 @@ namespace Solredex.CC.Mini
             if (string.IsNullOrEmpty(this.txt_LikeSelect.Text.Trim()))
             {
                 this.txt_LikeSelect.Text = "请输入要搜索的内容";
+                this.txt_LikeSelect.Foreground = new SolidColorBrush(Colors.Gray);
             }
-            // Gray is set even when real text remains, so entered text also turns gray once focus
-            // leaves.
-            this.txt_LikeSelect.Foreground = new SolidColorBrush(Colors.Gray);
         }
 
         private void txt_LikeSelect_GotFocus(object sender, RoutedEventArgs e)
