@@ -39,8 +39,7 @@ namespace Solredex.CC.Mini
         {
             // The wait animation goes in row 1, column 0, the same cell as the browser host, and
             // is added before the host becomes visible.
-            WaitStoryboard wait = new WaitStoryboard() { Name = "waitStoryboard" };
-            WaitStoryboard waitStoryboard = wait;
+            WaitStoryboard waitStoryboard = new WaitStoryboard() { Name = "waitStoryboard" };
             Grid.SetRow(waitStoryboard, 1);
             Grid.SetColumn(waitStoryboard, 0);
             this.grid.Children.Add(waitStoryboard);
