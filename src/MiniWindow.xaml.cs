@@ -80,12 +80,10 @@ namespace Solredex.CC.Mini
 
         private void MiniWindow_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            {
-                // Only a left-button press starts a drag, because the window has no title bar to
-                // drag by.
-                if (e.LeftButton == MouseButtonState.Pressed)
-                    this.DragMove();
-            }
+            // Only a left-button press starts a drag, because the window has no title bar to
+            // drag by.
+            if (e.LeftButton == MouseButtonState.Pressed)
+                this.DragMove();
         }
 
         private void txt_LikeSelect_LostFocus(object sender, RoutedEventArgs e)
